@@ -1,0 +1,21 @@
+using System;
+using System.Runtime.InteropServices;
+using Shell32;
+namespace SEQTool
+{
+    /// <summary>
+    /// Layout must match the native structure field for field; the string sizes are fixed in-place
+    /// buffers.
+    /// </summary>
+    public struct SHFILEINFO
+    {
+        public IntPtr hIcon;
+        public IntPtr iIcon;
+        public uint dwAttributes;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 260)]
+        public string szDisplayName;
+        [MarshalAs(UnmanagedType.ByValTStr, SizeConst = 80)]
+        public string szTypeName;
+    }
+    
+}
