@@ -8,13 +8,13 @@ namespace Shell32 {
     /// COM declarations bound by GUID and dispatch id; these values must match the shell's type
     /// library.
     /// </summary>
-    [ComImport, Guid("BBCBDE60-C3FF-11CE-8350-444553540000"), DefaultMember("Title")]
+    [ComImport, Guid("BBCBDE60-C3FF-11CE-8350-444553540000"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Title")]
     public interface Folder {
         [DispId(0x60020004)]
         [return: MarshalAs(UnmanagedType.Interface)]
         FolderItems Items();
     }
-    [ComImport, Guid("FAC32C80-CBE4-11CE-8350-444553540000"), DefaultMember("Name")]
+    [ComImport, Guid("FAC32C80-CBE4-11CE-8350-444553540000"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch), DefaultMember("Name")]
     public interface FolderItem {
         [DispId(0x60020005)]
         object GetLink { [return: MarshalAs(UnmanagedType.IDispatch)] get; }
@@ -22,7 +22,7 @@ namespace Shell32 {
     /// <summary>
     /// Enumerable, so items can be iterated with foreach.
     /// </summary>
-    [ComImport, Guid("744129E0-CBE5-11CE-8350-444553540000")]
+    [ComImport, Guid("744129E0-CBE5-11CE-8350-444553540000"), InterfaceType(ComInterfaceType.InterfaceIsIDispatch)]
     public interface FolderItems : IEnumerable {
         [DispId(0x60020003)]
         [return: MarshalAs(UnmanagedType.Interface)]
