@@ -35,11 +35,11 @@ namespace SEQTool
         /// </summary>
         private static Mutex mutex = new Mutex(true, "{0510f50c-e279-49ea-a40f-39bd76d009b9}");
         public static string seqPath;
-        private static string j;
+        private static string arg;
         public static string Arg
         {
-            get { return j; }
-            set { j = value; }
+            get { return arg; }
+            set { arg = value; }
         }
         /// <summary>
         /// The main entry point for the application.
