@@ -1,6 +1,5 @@
 using System;
 using System.Runtime.InteropServices;
-using Shell32;
 namespace SEQTool
 {
     /// <summary>
