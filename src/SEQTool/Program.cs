@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -21,7 +20,7 @@ namespace SEQTool
             /// Registering the same name returns the same id in every process, so the running copy
             /// can recognize this broadcast.
             /// </summary>
-            public static readonly int WM_SHOWME = NativeMethods.RegisterWindowMessage("WM_SHOWME");
+            public static readonly int WM_SHOWME = RegisterWindowMessage("WM_SHOWME");
             [DllImport("user32")]
             public static extern bool PostMessage(IntPtr hwnd, int msg, IntPtr wparam, IntPtr lparam);
             [DllImport("user32")]
@@ -96,8 +95,7 @@ namespace SEQTool
                     {
 
                         seqPath =Path.GetFullPath(str);
-                        string tmpPath = System.IO.Path.GetTempPath();
-                        using (StreamWriter outfile = new StreamWriter(tmpPath + "argtmp"))
+                        using (StreamWriter outfile = new StreamWriter(Path.GetTempPath() + "argtmp"))
                         {
                             outfile.Write(seqPath);
                             outfile.Close();
